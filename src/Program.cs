@@ -117,24 +117,24 @@ namespace ConsoleApplication1
             }
             if (input == 4)
             {
-                string inputx;
-                double x;
-                string inputtaxx;
-                double taxx;
-                double result2;
+                string inputitemcost;
+                double itemcost;
+                string inputitemtax;
+                double itemtax;
+                double result;
                 Console.WriteLine("");
                 Console.Write("Please Enter Cost (ex: 1.25 for $1.25): ");
-                inputx = Console.ReadLine();
-                x = Convert.ToDouble(inputx);
+                inputitemcost = Console.ReadLine();
+                itemcost = Convert.ToDouble(inputitemcost);
                 Console.Write("Please Enter Tax (ex: 0.05 for 5% or 0.055 for 5.5%): ");
-                inputtaxx = Console.ReadLine();
-                taxx = Convert.ToDouble(inputtaxx);
+                inputitemtax = Console.ReadLine();
+                itemtax = Convert.ToDouble(inputitemtax);
                 // Only the tax portion is shown: 20 with 0.05 gives 1.
-                result2 = x * taxx;
+                result = itemcost * itemtax;
                 Console.WriteLine("The tax is:");
                 Console.BackgroundColor = ConsoleColor.White;
                 Console.ForegroundColor = ConsoleColor.Black;
-                Console.WriteLine("$" + result2 + " USD");
+                Console.WriteLine("$" + result + " USD");
                 Console.ResetColor();
                 Console.WriteLine("Thanks for using TaxRTip 3.1!");
                 Console.WriteLine("Please hit any key to close!");
